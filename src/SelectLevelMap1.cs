@@ -150,9 +150,9 @@ public class SelectLevelMap1 : MonoBehaviour
 				break;
 		}
 
-		// Exactly one digit group is active at a time. A total of 0 or above 999 matches no
-		// branch, so the groups and sprites keep whatever the previous call set.
-		if (totalStar > 0 && totalStar <= 9) {
+		// Exactly one digit group is active at a time. A total above 999 matches no branch, so
+		// the groups and sprites keep whatever the previous call set.
+		if (totalStar >= 0 && totalStar <= 9) {
 			oneDigit.SetActive (true);
 			twoDigits.SetActive (false);
 			threeDigits.SetActive (false);
