@@ -15,7 +15,7 @@ public static class SaveManager
             if (File.Exists(Application.dataPath + "/PlayerProfile.dat"))
             {
                 BinaryFormatter bf = new BinaryFormatter();
-                FileStream file = File.Open(Application.dataPath + "/PlayerProfile.dat", FileMode.Open);
+                using FileStream file = File.Open(Application.dataPath + "/PlayerProfile.dat", FileMode.Open);
                 MyProfile = (PlayerProfile)bf.Deserialize(file);
                 file.Close();
             }
@@ -31,7 +31,7 @@ public static class SaveManager
             if (File.Exists(Application.persistentDataPath + "/PlayerProfile.dat"))
             {
                 BinaryFormatter bf = new BinaryFormatter();
-                FileStream file = File.Open(Application.persistentDataPath + "/PlayerProfile.dat", FileMode.Open);
+                using FileStream file = File.Open(Application.persistentDataPath + "/PlayerProfile.dat", FileMode.Open);
                 MyProfile = (PlayerProfile)bf.Deserialize(file);
                 file.Close();
             }

@@ -111,6 +111,11 @@ public class Tests
 		string folder = platform == RuntimePlatform.WindowsEditor ? Application.dataPath : Application.persistentDataPath;
 		SaveManager.MyProfile.listLevelClassic.Add (3);
 		SaveManager.MyProfile.listLevelAdventure.Add (2);
+		// A corrupt file fails to load and must not stay open, or the save after it fails.
+		File.WriteAllText (Path.Combine (folder, "PlayerProfile.dat"), "corrupt");
+		PlayerProfile profile = SaveManager.MyProfile;
+		Assert.ThrowsAny<Exception> (SaveManager.LoadProfile);
+		Assert.Same (profile, SaveManager.MyProfile);
 
 		SaveManager.SaveProfile ();
 		SaveManager.MyProfile = null;
